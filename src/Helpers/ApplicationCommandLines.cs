@@ -1,0 +1,183 @@
+using DPABCommonClasses.Helpers;
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+namespace valderix.Helpers
+{
+    public class ApplicationCommandLines : CommandLineParams
+    {
+        private static ApplicationCommandLines current = null;
+        private static Queue<ApplicationCommandLines> commandQueue = null;
+
+        public enum ActionType
+        {
+            Unknown = -1,
+            UpdateCurrencies = 0
+        }
+
+        public class CommandEventArgs : System.EventArgs
+        {
+            internal ApplicationCommandLines Command { get; set; }
+            public CommandEventArgs(ApplicationCommandLines item) { this.Command = item; }
+        }
+
+        public static event EventHandler<ApplicationCommandLines.CommandEventArgs> OnNewCommand;
+
+        /// <summary>
+        /// Every get re-parses the process arguments and overwrites the cached field, so each read
+        /// returns a new instance.
+        /// </summary>
+        public static ApplicationCommandLines Current
+        {
+            get
+            {
+                // GetCommandLineArgs includes the executable path as the first element; it only
+                // matters if it equals a command string.
+                current = ApplicationCommandLines.Parse(Environment.GetCommandLineArgs());
+                return current;
+            }
+        }
+
+        public ApplicationCommandLines() : this(null) { }
+
+        /// <summary>
+        /// Copies the parsed base settings; with null the base defaults remain. Action always
+        /// starts as Unknown until Parse sets it.
+        /// </summary>
+        public ApplicationCommandLines(CommandLineParams bse) :
+            base()
+        {
+            this.Action = ActionType.Unknown;
+            if (bse != null)
+            {
+                base.DocumentNumber = bse.DocumentNumber;
+                base.Register = bse.Register;
+                base.DisableGui = bse.DisableGui;
+                base.Shutdown = bse.Shutdown;
+                base.VismaPath = bse.VismaPath;
+                base.Install = bse.Install;
+                base.ParamPairs = bse.ParamPairs;
+            }
+        }
+
+        public static Queue<ApplicationCommandLines> CommandQueue
+        {
+            get
+            {
+                // The queue is created lazily on first access and shared by all callers.
+                if (commandQueue == null) commandQueue = new Queue<ApplicationCommandLines>();
+                return commandQueue;
+            }
+        }
+
+        public ActionType Action { get; set; }
+
+        public static Dictionary<ActionType, string> ActionTypeCommands
+        {
+            get
+            {
+                // A new dictionary is built on every access, so changes made to the returned
+                // instance are not kept.
+                return new Dictionary<ActionType, string>
+                {
+                    {ActionType.UpdateCurrencies, "/update"},
+                };
+            }
+        }
+
+        public static Dictionary<String, ActionType> CommandActions
+        {
+            get
+            {
+                // This must be the reverse of ActionTypeCommands, or help text and parsing will
+                // disagree. Keys are matched case-sensitively, so "/UPDATE" is not recognised.
+                return new Dictionary<String, ActionType>
+                {
+                    { "/update", ActionType.UpdateCurrencies },
+                };
+            }
+        }
+
+        public static Dictionary<ActionType, string> ActionTypeDescriptions
+        {
+            get
+            {
+                // Every key in ActionTypeCommands needs an entry here, or GetHelpText throws
+                // KeyNotFoundException.
+                return new Dictionary<ActionType, string>
+                {
+                    {ActionType.UpdateCurrencies, "Uppdaterar valutorna från Riksbankens webbtjänst."}
+                };
+            }
+        }
+
+        public static void Add(ApplicationCommandLines item)
+        {
+            // The item is enqueued before handlers run, so a handler already sees it in
+            // CommandQueue. The sender is always null.
+            CommandQueue.Enqueue(item);
+            if (OnNewCommand != null)
+                OnNewCommand(null, new CommandEventArgs(item));
+        }
+
+        public static ApplicationCommandLines Parse(string[] args)
+        {
+            ApplicationCommandLines tmp = new ApplicationCommandLines(CommandLineParams.Parse(args));
+
+            var dict = CommandActions;
+
+            // The first argument that matches a command wins and later ones are ignored. With no
+            // match, Action stays Unknown.
+            foreach (String s in args)
+            {
+                if (dict.ContainsKey(s))
+                {
+                    tmp.Action = dict[s];
+                    return tmp;
+                }
+            }
+            return tmp;
+        }
+
+        public static String GetHelpText()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine("Usage: " + AssemblyInfo.ExeName + " [/param [<value>]]");
+            sb.AppendLine("Params:");
+
+            sb.Append(GetPaddedString("/nogui"));
+            sb.AppendLine("| Starts application invisible.");
+            sb.Append(GetPaddedString("/shutdown"));
+            sb.AppendLine("| Shuts down application when the command queue is empty.");
+
+            Dictionary<ActionType, string> dic1 = ActionTypeCommands;
+            Dictionary<ActionType, string> dic2 = ActionTypeDescriptions;
+
+
+            foreach (ActionType type in dic1.Keys)
+            {
+
+                String command = dic1[type];
+                String description1 = dic2[type];
+                if (!String.IsNullOrEmpty(command))
+                {
+                    sb.AppendLine(command);
+                    // Commands are written unpadded, with the description on its own line, unlike
+                    // the padded /nogui and /shutdown rows.
+                    sb.AppendLine(dic2[type]);
+                }
+
+            }
+
+            return sb.ToString();
+        }
+
+        private static String GetPaddedString(String tmp)
+        {
+            // Pads to 50 characters. Longer text is not truncated, so columns only line up for
+            // short names.
+            return tmp.PadRight(50);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace valderix.Models
+{
+    /// <summary>
+    /// Holds no state; the parameterless constructor does nothing.
+    /// </summary>
+    public class ApplicationModel
+    {
+        public ApplicationModel()
+        {
+        }
+    }
+}
