@@ -1,7 +1,7 @@
 using System;
 using System.IO;
-using BELNOLIO.Adk;
-using BELNOLIOCommonClasses.Helpers;
+using DPAB.Adk;
+using DPABCommonClasses.Helpers;
 
 namespace valderix
 {

@@ -5,10 +5,10 @@ using System.Reflection;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using valderix.Controllers;
-using BELNOLIOCommonClasses.Helpers;
-using BELNOLIO.Logging;
-using BELNOLIO.Utils;
-using BELNOLIO.Adk;
+using DPABCommonClasses.Helpers;
+using DPAB.Logging;
+using DPAB.Utils;
+using DPAB.Adk;
 using valderix.Helpers;
 
 namespace valderix

@@ -1,4 +1,4 @@
-using DPABCommonClasses.Logging;
+using DPAB.Logging;
 using DPABCommonClasses.Models;
 using DPABCommonClasses.Utils;
 using System;
@@ -84,7 +84,7 @@ namespace valderix.Controllers
             {
                 // The first failing item stops the loop, so later items are left unchanged.
                 string message = "Det inträffade ett fel när Integration-menyn skulle uppdateras: " + ex.Message;
-                DPABCommonClasses.Logging.LogController.Instance.ItemError(message, ex);
+                DPAB.Logging.LogController.Instance.ItemError(message, ex);
             }
         }
 

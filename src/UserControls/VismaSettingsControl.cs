@@ -5,10 +5,10 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using BELNOLIO.Adk;
-using BELNOLIO.Adk.Models;
-using BELNOLIO.Settings;
-using BELNOLIOCommonClasses.Helpers;
+using DPAB.Adk;
+using DPAB.Adk.Models;
+using DPAB.Settings;
+using DPABCommonClasses.Helpers;
 
 namespace valderix.UserControls
 {
