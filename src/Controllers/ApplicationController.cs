@@ -108,10 +108,11 @@ namespace valderix.Controllers
                             {
                                 // Converts the quoted rate per Unit foreign units into the rate
                                 // per the company's own unit. Example: 1050.25 per 100 units with
-                                // company unit 1 gives 10.5025.
-                                valHelper.Buy = System.Math.Round((exchangeRateItem.ExchangeRate / exchangeRateItem.Unit) / valHelper.Unit, 4);
+                                // company unit 1 gives 10.5025, and 6.80 per 100 JPY with company
+                                // unit 100 gives 6.80.
+                                valHelper.Buy = System.Math.Round((exchangeRateItem.ExchangeRate / exchangeRateItem.Unit) * valHelper.Unit, 4);
                                 // Buy and sell are set to the same mid rate.
-                                valHelper.Sell = System.Math.Round((exchangeRateItem.ExchangeRate / exchangeRateItem.Unit) / valHelper.Unit, 4);
+                                valHelper.Sell = System.Math.Round((exchangeRateItem.ExchangeRate / exchangeRateItem.Unit) * valHelper.Unit, 4);
                                 valHelper.UpdateRecord();
                             }
                             catch (System.Exception ex)
