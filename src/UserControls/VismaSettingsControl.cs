@@ -25,6 +25,13 @@ namespace valderix.UserControls
             // a Type, and the DataSource getter would throw on that cast until an instance is
             // assigned here.
             DataSource = new CommonBelnolioSettings();
+            // Mono's CurrencyManager does not push a changed item to the bound controls, as .NET
+            // does; a reset makes them read the settings again, e.g. after a browse button.
+            bindingsource.ListChanged += (s, e) =>
+            {
+                if (e.ListChangedType == ListChangedType.ItemChanged)
+                    bindingsource.ResetBindings(false);
+            };
         }
 
         /// <summary>
