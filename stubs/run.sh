@@ -6,7 +6,7 @@ set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 exe=$root/src/bin/Debug/net48/valderix.exe
 [ -f "$exe" ] || dotnet build "$root/valderix.sln" -v q
-sed -i 's#http://swea.riksbank.se/#http://127.0.0.1:8089/#' "$exe.config"
+sed -i 's#http://[^/]*/sweaWS/#http://127.0.0.1:8089/sweaWS/#' "$exe.config"
 bash "$root/stubs/sql/start.sh"
 mono "$root/stubs/RiksbankenService/bin/Debug/net48/RiksbankenService.exe" 8089 "$root/stubs/RiksbankenService/rates.txt" >/dev/null &
 stub=$!
