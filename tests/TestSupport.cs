@@ -18,9 +18,12 @@ namespace valderix.Tests
         /// </summary>
         public const int RiksbankenPort = 18089;
 
-        static TestSupport()
+        /// <summary>
+        /// As Program does before the settings are read.
+        /// </summary>
+        public static void InitEncryption()
         {
-            Encryption.Init("test key");
+            Encryption.Init("<ENCRYPTION_KEY>");
         }
 
         /// <summary>
