@@ -62,7 +62,7 @@ namespace valderix.Tests
         [Fact]
         public void SettingsKeepTheirValuesWithPasswordsEncrypted()
         {
-            TestSupport.InitEncryption();
+            TestSupport.ResetSettings();
             Globals.Instance.Load();
             Globals.Instance.Settings.CompanyUsername = "anna";
             Globals.Instance.Settings.CompanyPassword = "hemligt-adk";

@@ -18,7 +18,7 @@ namespace valderix.Tests
             if (!ApplicationController.AdkMenuItems.Any())
                 ApplicationController.Init();
             Registry.CurrentUser.DeleteSubKeyTree(MenuKey, false);
-            TestSupport.InitEncryption();
+            TestSupport.ResetSettings();
             Globals.Instance.Load();
             Globals.Instance.Settings.CompanyPath = "/srv/tidigare";
             Globals.Instance.Settings.CommonFiles = "/opt/gemensamma";

@@ -11,7 +11,7 @@ namespace valderix.Tests
         [Fact]
         public void MainWindowShowsLoadedSettingsAndMessages()
         {
-            TestSupport.InitEncryption();
+            TestSupport.ResetSettings();
             Globals.Instance.Load();
             Globals.Instance.Settings.CompanyPath = TestSupport.NewCompany();
             Globals.Instance.Save();

@@ -19,11 +19,12 @@ namespace valderix.Tests
         public const int RiksbankenPort = 18089;
 
         /// <summary>
-        /// As Program does before the settings are read.
+        /// Sets the key as Program does before the settings are read, and starts from no settings file.
         /// </summary>
-        public static void InitEncryption()
+        public static void ResetSettings()
         {
             Encryption.Init("<ENCRYPTION_KEY>");
+            File.Delete(Path.Combine(Globals.Instance.GetCommonDataDir(), Defs.SettingsFilename));
         }
 
         /// <summary>
