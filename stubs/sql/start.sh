@@ -9,7 +9,7 @@ dir=${PGSTUB_DIR:-/tmp/valderix-pg}
 bin=/usr/lib/postgresql/15/bin
 if [ ! -d "$dir/data" ]; then
   install -d -o postgres "$dir"
-  runuser -u postgres -- "$bin/initdb" -D "$dir/data" -U postgres >/dev/null
+  runuser -u postgres -- "$bin/initdb" -D "$dir/data" -U postgres --auth-local=peer --auth-host=scram-sha-256 >/dev/null
   cat > "$dir/data/pg_hba.conf" <<HBA
 local all postgres peer
 host all $(id -un) 127.0.0.1/32 trust
