@@ -37,7 +37,7 @@ namespace valderix
                 {
                     SetupController.Setup();
                 }
-                catch (Exception) { }
+                catch (Exception) { Environment.ExitCode = 1; }
                 return;
             }
             else if (Environment.GetCommandLineArgs().Contains("/uninstall"))
@@ -47,7 +47,7 @@ namespace valderix
                 {
                     SetupController.Uninstall();
                 }
-                catch (Exception) { }
+                catch (Exception) { Environment.ExitCode = 1; }
                 return;
             }
 

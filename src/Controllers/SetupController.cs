@@ -53,9 +53,9 @@ namespace valderix.Controllers
             }
             catch (Exception ex)
             {
-                // Setup failures are only logged at debug level and never reach the caller, so a
-                // partial setup goes unnoticed.
-                LogController.Log.Debug("Setup", ex);
+                // Rethrown so the caller can report a failed or partial setup.
+                LogController.Log.Error("Setup", ex);
+                throw;
             }
         }
 
@@ -85,6 +85,7 @@ namespace valderix.Controllers
                 // The first failing item stops the loop, so later items are left unchanged.
                 string message = "Det inträffade ett fel när Integration-menyn skulle uppdateras: " + ex.Message;
                 DPAB.Logging.LogController.Instance.ItemError(message, ex);
+                throw;
             }
         }
 
