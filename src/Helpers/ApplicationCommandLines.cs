@@ -45,19 +45,19 @@ namespace valderix.Helpers
         /// Copies the parsed base settings; with null the base defaults remain. Action always
         /// starts as Unknown until Parse sets it.
         /// </summary>
-        public ApplicationCommandLines(CommandLineParams bse) :
+        public ApplicationCommandLines(CommandLineParams parameters) :
             base()
         {
             this.Action = ActionType.Unknown;
-            if (bse != null)
+            if (parameters != null)
             {
-                base.DocumentNumber = bse.DocumentNumber;
-                base.Register = bse.Register;
-                base.DisableGui = bse.DisableGui;
-                base.Shutdown = bse.Shutdown;
-                base.VismaPath = bse.VismaPath;
-                base.Install = bse.Install;
-                base.ParamPairs = bse.ParamPairs;
+                base.DocumentNumber = parameters.DocumentNumber;
+                base.Register = parameters.Register;
+                base.DisableGui = parameters.DisableGui;
+                base.Shutdown = parameters.Shutdown;
+                base.VismaPath = parameters.VismaPath;
+                base.Install = parameters.Install;
+                base.ParamPairs = parameters.ParamPairs;
             }
         }
 
@@ -123,7 +123,7 @@ namespace valderix.Helpers
 
         public static ApplicationCommandLines Parse(string[] args)
         {
-            ApplicationCommandLines tmp = new ApplicationCommandLines(CommandLineParams.Parse(args));
+            ApplicationCommandLines commandLine = new ApplicationCommandLines(CommandLineParams.Parse(args));
 
             var dict = CommandActions;
 
@@ -133,11 +133,11 @@ namespace valderix.Helpers
             {
                 if (dict.ContainsKey(s))
                 {
-                    tmp.Action = dict[s];
-                    return tmp;
+                    commandLine.Action = dict[s];
+                    return commandLine;
                 }
             }
-            return tmp;
+            return commandLine;
         }
 
         public static String GetHelpText()
@@ -151,21 +151,21 @@ namespace valderix.Helpers
             sb.Append(GetPaddedString("/shutdown"));
             sb.AppendLine("| Shuts down application when the command queue is empty.");
 
-            Dictionary<ActionType, string> dic1 = ActionTypeCommands;
-            Dictionary<ActionType, string> dic2 = ActionTypeDescriptions;
+            Dictionary<ActionType, string> commands = ActionTypeCommands;
+            Dictionary<ActionType, string> descriptions = ActionTypeDescriptions;
 
 
-            foreach (ActionType type in dic1.Keys)
+            foreach (ActionType type in commands.Keys)
             {
 
-                String command = dic1[type];
-                String description1 = dic2[type];
+                String command = commands[type];
+                String description = descriptions[type];
                 if (!String.IsNullOrEmpty(command))
                 {
                     sb.AppendLine(command);
                     // Commands are written unpadded, with the description on its own line, unlike
                     // the padded /nogui and /shutdown rows.
-                    sb.AppendLine(dic2[type]);
+                    sb.AppendLine(description);
                 }
 
             }
@@ -173,11 +173,11 @@ namespace valderix.Helpers
             return sb.ToString();
         }
 
-        private static String GetPaddedString(String tmp)
+        private static String GetPaddedString(String text)
         {
             // Pads to 50 characters. Longer text is not truncated, so columns only line up for
             // short names.
-            return tmp.PadRight(50);
+            return text.PadRight(50);
         }
     }
 }
