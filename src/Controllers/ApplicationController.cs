@@ -30,12 +30,12 @@ namespace valderix.Controllers
 
                 // The currency codes come from the company data, so only currencies already
                 // defined there are requested.
-                var srcxml = RiksbankenController.Instance.ExchangeRates(AvailibleCurrencies(), dt);
-                if (srcxml.Any())
+                var exchangeRates = RiksbankenController.Instance.ExchangeRates(AvailibleCurrencies(), dt);
+                if (exchangeRates.Any())
                 {
                     // Each currency opens and closes its own connection; one currency's failure is
                     // logged inside UpdateCurrency and does not stop the rest.
-                    srcxml.ToList().ForEach(i => UpdateCurrency(i));
+                    exchangeRates.ToList().ForEach(i => UpdateCurrency(i));
                 }
 
             }
