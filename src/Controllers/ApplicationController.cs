@@ -35,7 +35,7 @@ namespace valderix.Controllers
                 {
                     // Each currency opens and closes its own connection; one currency's failure is
                     // logged inside UpdateCurrency and does not stop the rest.
-                    exchangeRates.ToList().ForEach(i => UpdateCurrency(i));
+                    exchangeRates.ForEach(i => UpdateCurrency(i));
                 }
 
             }
