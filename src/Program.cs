@@ -15,7 +15,7 @@ namespace valderix
 {
     public class Program
     {
-        static Dictionary<string, Assembly> items = new Dictionary<string, Assembly>();
+        static Dictionary<string, Assembly> loadedAssemblies = new Dictionary<string, Assembly>();
 
         [STAThread]
         public static void Main()
@@ -68,12 +68,12 @@ namespace valderix
         {
             // Keyed by full name, so a repeated load keeps the first assembly; Dictionary.Add
             // would throw on a duplicate key.
-            if (items.ContainsKey(args.LoadedAssembly.FullName))
+            if (loadedAssemblies.ContainsKey(args.LoadedAssembly.FullName))
             {
                 return;
             }
 
-            items.Add(args.LoadedAssembly.FullName, args.LoadedAssembly);
+            loadedAssemblies.Add(args.LoadedAssembly.FullName, args.LoadedAssembly);
         }
     }
 }
