@@ -42,8 +42,7 @@ namespace valderix.Helpers
         {
             string path = FilesystemHelper.GetApplicationFolder(Defs.ApplicationFolders.Logs);
 
-            string name = "log.txt";
-            return System.IO.Path.Combine(path, name);
+            return System.IO.Path.Combine(path, Defs.DefaultFilenameLog);
         }
 
         // used to calculate path for the current exe-file (works also when deployed)
@@ -277,8 +276,7 @@ namespace valderix.Helpers
             // Only the Logs folder is supported. Any other value throws NotImplementedException.
             if (folder == Defs.ApplicationFolders.Logs)
             {
-                string name = string.Empty;
-                name = Defs.GetFolderName(folder);
+                string name = Defs.GetFolderName(folder);
 
                 // The log folder lives under the common data directory, not the work folder, so it
                 // does not change with SetWorkFolder.
