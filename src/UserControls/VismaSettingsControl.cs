@@ -90,16 +90,16 @@ namespace valderix.UserControls
         {
             try
             {
-                var installationPath = TBCompanyPath.Text;
+                var companyPath = TBCompanyPath.Text;
                 var commonFilesPath = TBCommonFiles.Text;
                 var username = TBUsername.Text;
                 var password = TBPassword.Text;
 
                 // The company folder is required. The shared-files folder is optional: when it is
                 // empty the check is skipped and the empty string is passed on to ConnectAdk.
-                if (!Directory.Exists(installationPath))
+                if (!Directory.Exists(companyPath))
                 {
-                    throw new Exception($"Sökvägen till företaget saknas: {installationPath}");
+                    throw new Exception($"Sökvägen till företaget saknas: {companyPath}");
                 }
 
                 if (!string.IsNullOrEmpty(commonFilesPath))
@@ -111,28 +111,25 @@ namespace valderix.UserControls
                     }
                 }
 
-                using (var prmHelper = new AdkUtils())
+                using (var testConnection = new AdkUtils())
                 {
-                    using (var testConnection = new AdkUtils())
-                    {
-                        testConnection.ConnectAdk(commonFilesPath, installationPath, username, password);
+                    testConnection.ConnectAdk(commonFilesPath, companyPath, username, password);
 
-                        // Prm is read while testConnection is still open, so it must stay nested
-                        // inside that using block.
-                        using (var prm = new Prm())
-                        {
-                            prm.AdkNavFirst();
-                            TBCompanyName.Text = prm.Name;
-                        } //prm
-                    } //AdkUtils testConnection
-
-                    // Reached only if the name was read without an exception. The catch leaves the
-                    // button colour unchanged.
-                    if (sender is System.Windows.Forms.Button)
+                    // Prm is read while testConnection is still open, so it must stay nested
+                    // inside that using block.
+                    using (var prm = new Prm())
                     {
-                        (sender as System.Windows.Forms.Button).BackColor = Color.PaleGreen;
-                    }
-                } //prmHelper
+                        prm.AdkNavFirst();
+                        TBCompanyName.Text = prm.Name;
+                    } //prm
+                } //AdkUtils testConnection
+
+                // Reached only if the name was read without an exception. The catch leaves the
+                // button colour unchanged.
+                if (sender is System.Windows.Forms.Button)
+                {
+                    (sender as System.Windows.Forms.Button).BackColor = Color.PaleGreen;
+                }
             }
             catch (Exception ex)
             {
