@@ -144,9 +144,9 @@ namespace valderix.Controllers
         {
             // The document is first saved to a temporary file so a serialization failure throws
             // before the live config is moved away.
-            using (var tf = new FileResource())
+            using (var tempFile = new FileResource())
             {
-                appconfigxmldata.Save(tf.Filename);
+                appconfigxmldata.Save(tempFile.Filename);
 
                 // Rename existing config, and save new config.
 
