@@ -22,5 +22,5 @@ if ! runuser -u postgres -- "$bin/pg_ctl" -D "$dir/data" status >/dev/null; then
     -o "-c listen_addresses=127.0.0.1 -p 54329 -k $dir" start >/dev/null
 fi
 if [ -n "${seed:-}" ]; then
-  runuser -u postgres -- psql -q -h "$dir" -p 54329 -v ON_ERROR_STOP=1 -v osuser="$(id -un)" -f "$here/seed.sql" >/dev/null
+  runuser -u postgres -- psql -q -h "$dir" -p 54329 -v ON_ERROR_STOP=1 -v osuser="$(id -un)" < "$here/seed.sql" >/dev/null
 fi
